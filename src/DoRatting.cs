@@ -179,7 +179,6 @@ public class DoRatting : MonoBehaviour
         }
 
         int FAInt;
-        // The key read here is "FB", while the log line on the missing branch names "AM".
         if (dictionary.ContainsKey("FB"))
         {
             FAInt = int.Parse(dictionary["FB"]);
@@ -189,7 +188,7 @@ public class DoRatting : MonoBehaviour
         {
             // The "FB" switch defaults to 0, so it stays off unless the plist sets it.
             FAInt = 0;
-            Debug.LogError("AM is not in the PLIST or plist is null");
+            Debug.LogError("FB is not in the PLIST or plist is null");
         }
         
         // These switches are written before the ids and counters are read, so a parse error later
@@ -512,9 +511,7 @@ public class DoRatting : MonoBehaviour
 
                     string temp = s;
 
-                    // A value that is empty in the plist gives indexOf 0, so that value is never
-                    // added and every later key shifts onto the wrong value.
-                    if (indexOf > 0)
+                    if (indexOf >= 0)
                     {
                         temp = temp.Substring(0, indexOf);
                         temp = temp.Trim();
@@ -537,7 +534,7 @@ public class DoRatting : MonoBehaviour
 
                     string temp = s;
 
-                    if (indexOf > 0)
+                    if (indexOf >= 0)
                     {
                         temp = temp.Substring(0, indexOf);
                         temp = temp.Trim();
