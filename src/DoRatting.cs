@@ -120,8 +120,8 @@ public class DoRatting : MonoBehaviour
         WWW wwwFinal = new WWW(url);
         yield return wwwFinal;
 
-        // If this second request fails, nothing is stored and the defaults are not applied either,
-        // unlike a failure of the first request.
+        // If this second request fails, the defaults are stored, as after three failed first
+        // requests.
         if (string.IsNullOrEmpty(wwwFinal.error))
         {
             ratingDictionary2 = manipulateXMLString(wwwFinal.text);
@@ -131,6 +131,11 @@ public class DoRatting : MonoBehaviour
 
             //Manupulate dictionary to get CB, AL, AM and other information.
             getAdsInformation(ratingDictionary2);
+        }
+        else
+        {
+            Debug.Log(wwwFinal.error);
+            setDefaultValuesIfWrongURL();
         }
     }
 
@@ -563,9 +568,9 @@ public class DoRatting : MonoBehaviour
 
 
     /// <summary>
-    /// Used only when all three servers fail. Some values differ from the fallbacks in
-    /// getAdsInformation: canRate is "NO" here and "YES" there, AL is 1 here and 2 there, AM is 3
-    /// here and 1 there. The AdsCounter key is not written on this path.
+    /// Used when all three servers fail, or when the edition's settings plist fails. Some values
+    /// differ from the fallbacks in getAdsInformation: canRate is "NO" here and "YES" there, AL is
+    /// 1 here and 2 there, AM is 3 here and 1 there. The AdsCounter key is not written on this path.
     /// </summary>
     void setDefaultValuesIfWrongURL()
     {
