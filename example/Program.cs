@@ -21,7 +21,7 @@ public class Program
             { "GetNoads_25Hints", store.GetNoads_25Hints },
             { "GetFreeHints", store.GetFreeHints },
             { "CloseNoVideoAdAvailable", store.CloseNoVideoAdAvailable },
-            { "RestorePurchases", Purchaser.insatnce.RestorePurchases }
+            { "RestorePurchases", Purchaser.instance.RestorePurchases }
         };
 
         string line;

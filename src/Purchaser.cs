@@ -14,7 +14,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
     
     public static string GetNoads_25Hints = "com.alridex.baby.girl.house.cleanup.makeover.getfullversion";
 
-    public static Purchaser insatnce;
+    public static Purchaser instance;
 
     // Unity IAP objects 
     private static IStoreController m_StoreController;
@@ -23,9 +23,9 @@ public class Purchaser : MonoBehaviour, IStoreListener
 
     void Awake()
     {
-        if (insatnce == null)
+        if (instance == null)
         {
-            insatnce = this;
+            instance = this;
             DontDestroyOnLoad(gameObject);
         }
         else

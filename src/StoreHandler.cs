@@ -12,20 +12,20 @@ public class StoreHandler : MonoBehaviour {
     public void Get10Hints()
     {
         SoundManager.Instance.Play_ButtonClick();
-        Purchaser.insatnce.BuyItems(1);
+        Purchaser.instance.BuyItems(1);
     }
 
     public void Get25Hints()
     {
         SoundManager.Instance.Play_ButtonClick();
-        Purchaser.insatnce.BuyItems(2);
+        Purchaser.instance.BuyItems(2);
     }
 
 
     public void GetNoAds()
     {
         SoundManager.Instance.Play_ButtonClick();
-        Purchaser.insatnce.BuyItems(3);
+        Purchaser.instance.BuyItems(3);
     }
 
 
@@ -33,7 +33,7 @@ public class StoreHandler : MonoBehaviour {
     public void GetNoads_25Hints()
     {
         SoundManager.Instance.Play_ButtonClick();
-        Purchaser.insatnce.BuyItems(4);
+        Purchaser.instance.BuyItems(4);
     }
 
 

@@ -15,7 +15,7 @@ public abstract class SceneTests : IDisposable
     // Each test is a new run of the game, which starts with no Purchaser yet.
     protected SceneTests()
     {
-        Purchaser.insatnce = null;
+        Purchaser.instance = null;
     }
 
     // Writes a plist whose dict holds the given entries and returns its file URL.
@@ -133,18 +133,18 @@ public class PurchaserTests : SceneTests
         PlayerPrefs.SetInt(SharedPref.TotalHints, 0);
         PlayerPrefs.SetString(SharedPref.removeAds, string.Empty);
 
-        Purchaser.insatnce.BuyProductID(Purchaser.Get10Hints);
+        Purchaser.instance.BuyProductID(Purchaser.Get10Hints);
         Assert.Equal(10, PlayerPrefs.GetInt(SharedPref.TotalHints));
-        Purchaser.insatnce.BuyProductID(Purchaser.Get25Hints);
+        Purchaser.instance.BuyProductID(Purchaser.Get25Hints);
         Assert.Equal(35, PlayerPrefs.GetInt(SharedPref.TotalHints));
         Assert.Equal(string.Empty, PlayerPrefs.GetString(SharedPref.removeAds));
 
-        Purchaser.insatnce.BuyProductID(Purchaser.NoAds);
+        Purchaser.instance.BuyProductID(Purchaser.NoAds);
         Assert.Equal(35, PlayerPrefs.GetInt(SharedPref.TotalHints));
         Assert.Equal("true", PlayerPrefs.GetString(SharedPref.removeAds));
 
         PlayerPrefs.SetString(SharedPref.removeAds, string.Empty);
-        Purchaser.insatnce.BuyProductID(Purchaser.GetNoads_25Hints);
+        Purchaser.instance.BuyProductID(Purchaser.GetNoads_25Hints);
         Assert.Equal(60, PlayerPrefs.GetInt(SharedPref.TotalHints));
         Assert.Equal("true", PlayerPrefs.GetString(SharedPref.removeAds));
     }
