@@ -9,7 +9,7 @@ public class DoRatting : MonoBehaviour
     int optionCounter = 0;
     public static DoRatting instance;
 
-    bool internetAwailable, isIOS;
+    bool internetAvailable, isIOS;
 
     Dictionary<string, string> ratingDictionary = new Dictionary<string, string>();
     Dictionary<string, string> ratingDictionary2 = new Dictionary<string, string>();
@@ -32,9 +32,9 @@ public class DoRatting : MonoBehaviour
         // The ternaries produce the same bool as the comparisons alone. "isIOS" here means any
         // platform that is not Android.
         isIOS = Application.platform != RuntimePlatform.Android ? true : false;
-        internetAwailable = Application.internetReachability != NetworkReachability.NotReachable ? true : false;
+        internetAvailable = Application.internetReachability != NetworkReachability.NotReachable ? true : false;
 
-        if (internetAwailable && isIOS)
+        if (internetAvailable && isIOS)
         {
             StartRatting();
         }
