@@ -29,10 +29,9 @@ public class DoRatting : MonoBehaviour
     /// </summary>
     void Start()
     {
-        // The ternaries produce the same bool as the comparisons alone. "isIOS" here means any
-        // platform that is not Android.
-        isIOS = Application.platform != RuntimePlatform.Android ? true : false;
-        internetAvailable = Application.internetReachability != NetworkReachability.NotReachable ? true : false;
+        // "isIOS" here means any platform that is not Android.
+        isIOS = Application.platform != RuntimePlatform.Android;
+        internetAvailable = Application.internetReachability != NetworkReachability.NotReachable;
 
         if (internetAvailable && isIOS)
         {
