@@ -11,8 +11,8 @@ public class DoRatting : MonoBehaviour
 
     bool internetAvailable, isIOS;
 
-    Dictionary<string, string> ratingDictionary = new Dictionary<string, string>();
-    Dictionary<string, string> ratingDictionary2 = new Dictionary<string, string>();
+    Dictionary<string, string> indexDictionary = new Dictionary<string, string>();
+    Dictionary<string, string> settingsDictionary = new Dictionary<string, string>();
 
     WWW www;
 
@@ -103,10 +103,10 @@ public class DoRatting : MonoBehaviour
     /// </summary>
     IEnumerator startRattingToSelectedSBR(WWW www)
     {
-        ratingDictionary = manipulateXMLString(www.text);
+        indexDictionary = manipulateXMLString(www.text);
         string mySBR = "53";
 
-        if (ratingDictionary.ContainsKey(GameDataUniversalPlugin.Instance.SBR))
+        if (indexDictionary.ContainsKey(GameDataUniversalPlugin.Instance.SBR))
         {
             mySBR = GameDataUniversalPlugin.Instance.SBR;
         }
@@ -114,7 +114,7 @@ public class DoRatting : MonoBehaviour
         Debug.LogError("Your SBR# is: \t" + mySBR);
         // Throws KeyNotFoundException when neither this edition's key nor "53" is in the index
         // plist.
-        string url = ratingDictionary[mySBR];
+        string url = indexDictionary[mySBR];
 
         WWW wwwFinal = new WWW(url);
         yield return wwwFinal;
@@ -123,13 +123,13 @@ public class DoRatting : MonoBehaviour
         // requests.
         if (string.IsNullOrEmpty(wwwFinal.error))
         {
-            ratingDictionary2 = manipulateXMLString(wwwFinal.text);
+            settingsDictionary = manipulateXMLString(wwwFinal.text);
             Debug.Log("--->> Ratting 2nd Success  <<---");
 
             Debug.LogError("Final PLIST IS: " + "\t" + wwwFinal.text);
 
             //Manupulate dictionary to get CB, AL, AM and other information.
-            getAdsInformation(ratingDictionary2);
+            getAdsInformation(settingsDictionary);
         }
         else
         {
