@@ -182,16 +182,16 @@ public class DoRatting : MonoBehaviour
             Debug.LogError("AM is not in the PLIST or plist is null");
         }
 
-        int FAInt;
+        int FBInt;
         if (dictionary.ContainsKey("FB"))
         {
-            FAInt = int.Parse(dictionary["FB"]);
+            FBInt = int.Parse(dictionary["FB"]);
             Debug.Log("FB is in the PLIST");
         }
         else
         {
             // The "FB" switch defaults to 0, so it stays off unless the plist sets it.
-            FAInt = 0;
+            FBInt = 0;
             Debug.LogError("FB is not in the PLIST or plist is null");
         }
         
@@ -200,7 +200,7 @@ public class DoRatting : MonoBehaviour
         PlayerPrefs.SetInt(SharedPref.CB, CBInt);
         PlayerPrefs.SetInt(SharedPref.AL, ALInt);
         PlayerPrefs.SetInt(SharedPref.AM, AMInt);
-        PlayerPrefs.SetInt(SharedPref.FB, FAInt);
+        PlayerPrefs.SetInt(SharedPref.FB, FBInt);
 
 
         string alID;
@@ -599,13 +599,13 @@ public class DoRatting : MonoBehaviour
 
         AMInt = 3;//Admob is on by default
 
-        int FAInt;
-        FAInt = 0;
+        int FBInt;
+        FBInt = 0;
 
         PlayerPrefs.SetInt(SharedPref.CB, CBInt);
         PlayerPrefs.SetInt(SharedPref.AL, ALInt);
         PlayerPrefs.SetInt(SharedPref.AM, AMInt);
-        PlayerPrefs.SetInt(SharedPref.FB, FAInt);
+        PlayerPrefs.SetInt(SharedPref.FB, FBInt);
 
         Debug.LogError("Default VideoAdCount is: \t" + PlayerPrefs.GetInt(SharedPref.videoAdCounter));
         Debug.LogError("Default RateCOunter is: \t" + PlayerPrefs.GetInt(SharedPref.rateCounter));
