@@ -293,8 +293,7 @@ public class DoRatting : MonoBehaviour
         int videoAdCounter;
         if (dictionary.ContainsKey("videoAdCounter"))
         {
-            string videoAdCounterString = dictionary["videoAdCounter"];
-            videoAdCounter = int.Parse(videoAdCounterString);
+            videoAdCounter = int.Parse(dictionary["videoAdCounter"]);
             Debug.Log("videoAdCounter is in PLIST.");
         }
         else
@@ -491,17 +490,12 @@ public class DoRatting : MonoBehaviour
         List<string> valueVar = new List<string>();
         Dictionary<string, string> tempDictionary = new Dictionary<string, string>();
 
-        string keyTemp = string.Empty;
-        string valueTemp = string.Empty;
-
         string[] file = xmlFile.Split(new string[] { "<key>", "<string>", "<integer>" }, StringSplitOptions.None);
         foreach (string s in file)
         {
             if (s.Contains("</key>"))
             {
-                keyTemp = s.Replace("</key>", string.Empty);
-                keyTemp = keyTemp.Trim();
-                keyVar.Add(keyTemp);
+                keyVar.Add(s.Replace("</key>", string.Empty).Trim());
             }
             // A piece holding both a closing key and a closing value tag would add to both lists;
             // the split tags keep keys and values in separate pieces for well-formed input.
@@ -513,20 +507,14 @@ public class DoRatting : MonoBehaviour
                 {
                     int indexOf = s.IndexOf("</");
 
-                    string temp = s;
-
                     if (indexOf >= 0)
                     {
-                        temp = temp.Substring(0, indexOf);
-                        temp = temp.Trim();
-                        valueVar.Add(temp);
+                        valueVar.Add(s.Substring(0, indexOf).Trim());
                     }
                 }
                 else
                 {
-                    valueTemp = s.Replace("</string>", string.Empty);
-                    valueTemp = valueTemp.Trim();
-                    valueVar.Add(valueTemp);
+                    valueVar.Add(s.Replace("</string>", string.Empty).Trim());
                 }
             }
 
@@ -536,20 +524,14 @@ public class DoRatting : MonoBehaviour
                 {
                     int indexOf = s.IndexOf("</");
 
-                    string temp = s;
-
                     if (indexOf >= 0)
                     {
-                        temp = temp.Substring(0, indexOf);
-                        temp = temp.Trim();
-                        valueVar.Add(temp);
+                        valueVar.Add(s.Substring(0, indexOf).Trim());
                     }
                 }
                 else
                 {
-                    valueTemp = s.Replace("</integer>", string.Empty);
-                    valueTemp = valueTemp.Trim();
-                    valueVar.Add(valueTemp);
+                    valueVar.Add(s.Replace("</integer>", string.Empty).Trim());
                 }
             }
         }
