@@ -486,16 +486,16 @@ public class DoRatting : MonoBehaviour
     /// </summary>
     Dictionary<string, string> manipulateXMLString(string xmlFile)
     {
-        List<string> keyVar = new List<string>();
-        List<string> valueVar = new List<string>();
-        Dictionary<string, string> tempDictionary = new Dictionary<string, string>();
+        List<string> keys = new List<string>();
+        List<string> values = new List<string>();
+        Dictionary<string, string> dictionary = new Dictionary<string, string>();
 
         string[] file = xmlFile.Split(new string[] { "<key>", "<string>", "<integer>" }, StringSplitOptions.None);
         foreach (string s in file)
         {
             if (s.Contains("</key>"))
             {
-                keyVar.Add(s.Replace("</key>", string.Empty).Trim());
+                keys.Add(s.Replace("</key>", string.Empty).Trim());
             }
             // A piece holding both a closing key and a closing value tag would add to both lists;
             // the split tags keep keys and values in separate pieces for well-formed input.
@@ -509,12 +509,12 @@ public class DoRatting : MonoBehaviour
 
                     if (indexOf >= 0)
                     {
-                        valueVar.Add(s.Substring(0, indexOf).Trim());
+                        values.Add(s.Substring(0, indexOf).Trim());
                     }
                 }
                 else
                 {
-                    valueVar.Add(s.Replace("</string>", string.Empty).Trim());
+                    values.Add(s.Replace("</string>", string.Empty).Trim());
                 }
             }
 
@@ -526,25 +526,25 @@ public class DoRatting : MonoBehaviour
 
                     if (indexOf >= 0)
                     {
-                        valueVar.Add(s.Substring(0, indexOf).Trim());
+                        values.Add(s.Substring(0, indexOf).Trim());
                     }
                 }
                 else
                 {
-                    valueVar.Add(s.Replace("</integer>", string.Empty).Trim());
+                    values.Add(s.Replace("</integer>", string.Empty).Trim());
                 }
             }
         }
 
         // Each key is paired with the value at the same position. If the plist has more keys than
-        // values, valueVar[i] throws; a repeated key makes Dictionary.Add throw. Extra values are
+        // values, values[i] throws; a repeated key makes Dictionary.Add throw. Extra values are
         // silently dropped.
-        for (int i = 0; i < keyVar.Count; i++)
+        for (int i = 0; i < keys.Count; i++)
         {
-            tempDictionary.Add(keyVar[i], valueVar[i]);
+            dictionary.Add(keys[i], values[i]);
 
         }
-        return tempDictionary;
+        return dictionary;
     }
 
 
