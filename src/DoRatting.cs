@@ -570,19 +570,13 @@ public class DoRatting : MonoBehaviour
         PlayerPrefs.SetString(SharedPref.SBR_text, "Leave us a review its a big part for us");
         PlayerPrefs.SetString(SharedPref.showThreeAds, "NO");
 
-        int CBInt;
-        CBInt = 2;//Chartboost is on by default
+        int CBInt = 2;//Chartboost is on by default
 
-        int ALInt;
+        int ALInt = 1;//Applovin is on by default
 
-        ALInt = 1;//Applovin is on by default
+        int AMInt = 3;//Admob is on by default
 
-        int AMInt;
-
-        AMInt = 3;//Admob is on by default
-
-        int FBInt;
-        FBInt = 0;
+        int FBInt = 0;
 
         PlayerPrefs.SetInt(SharedPref.CB, CBInt);
         PlayerPrefs.SetInt(SharedPref.AL, ALInt);
